@@ -16,9 +16,9 @@ namespace ADNotificationConfigurator
         /// </summary>
         public class Config
         {
-            public static string confpath = AppDomain.CurrentDomain.BaseDirectory + "config.xml";
-            public static string Sqlpath = AppDomain.CurrentDomain.BaseDirectory + "SqlConfig.xml";
-            private static string strXmlPath = AppDomain.CurrentDomain.BaseDirectory + "settings.xml";
+            public static string confpath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.xml");
+            public static string Sqlpath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlConfig.xml");
+            private static string strXmlPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings.xml");
 
             /// <summary>
             /// A missing file is replaced with a template. Each read decrypts the file again, so
@@ -35,16 +35,14 @@ namespace ADNotificationConfigurator
                                   
                     else
                     {
-                        xmlDoc.LoadXml("<ADNotify><SQL><SQLServer>SQL server name</SQLServer><UserName>from email address</UserName><Password>to email address</Password><Interval>to email address</Interval><DB>Databa Insertion</Already have a PayPal account?></SQL></ADNotify>");
+                        xmlDoc.LoadXml("<ADNotify><SQL><SQLServer>SQL server name</SQLServer><UserName>from email address</UserName><Password>to email address</Password><Interval>to email address</Interval><DB>Databa Insertion</DB></SQL></ADNotify>");
                
-                        // This default is written to confpath, not Sqlpath. So a missing SQL file
-                        // stays missing, and the mail config file is overwritten.
-                        XmlTextWriter writer = new XmlTextWriter(confpath, Encoding.UTF8);
+                        XmlTextWriter writer = new XmlTextWriter(Sqlpath, Encoding.UTF8);
                         writer.Formatting = Formatting.Indented;
                         xmlDoc.Save(writer);
                         writer.Close();
 
-                        Encrypt(confpath, "tortatia", "ENCRYPTION_PASSWORD_PLACEHOLDER");
+                        Encrypt(Sqlpath, "tortatia", "ENCRYPTION_PASSWORD_PLACEHOLDER");
                     }
 
                     return xmlDoc;
