@@ -34,6 +34,9 @@ namespace ADNotificationConfigurator
                 mail.To.Add(toEmail);
                 mail.Subject = subject;
                 mail.Body  = msgString;
+                mail.IsBodyHtml = true;
+                // Encoded (base64) so that a long HTML line stays within SMTP's line limit.
+                mail.BodyEncoding = Encoding.UTF8;
 
                 SmtpClient smtp = new SmtpClient(smtpserver);
                 // An empty port leaves SmtpClient on its default port. A non-numeric value throws

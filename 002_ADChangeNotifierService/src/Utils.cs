@@ -1022,7 +1022,7 @@ namespace ADChangeNotifierService
                 DataSet ds = new DataSet();
                 // The file must be in the application base directory and is read again on every
                 // call.
-                ds.ReadXml(AppDomain.CurrentDomain.BaseDirectory + "Rpt_Attributes.xml");
+                ds.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Rpt_Attributes.xml"));
                 return ds;
             }
             catch (Exception)
