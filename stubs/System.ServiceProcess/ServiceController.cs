@@ -38,14 +38,21 @@ namespace System.ServiceProcess
         /// </summary>
         public void Start()
         {
-            File.Delete(lockFile);
+            if (ProcessId() == 0)
+            {
+                File.Delete(lockFile);
+            }
             Run("mono-service", "-d:\"" + folder + "\" -l:\"" + lockFile + "\" \"" + Path.Combine(folder, "ADChangeNotifierService.exe") + "\"");
         }
 
         /// <summary>SIGTERM makes mono-service call OnStop and remove the lock file.</summary>
         public void Stop()
         {
-            Run("kill", "-TERM " + ProcessId());
+            int id = ProcessId();
+            if (id > 0)
+            {
+                Run("kill", "-TERM " + id);
+            }
         }
 
         public void WaitForStatus(ServiceControllerStatus desiredStatus)
