@@ -183,9 +183,17 @@ namespace System.DirectoryServices.Protocols
             }
             finally
             {
-                if (connection.Connected)
+                try
                 {
-                    connection.Disconnect();
+                    if (connection.Connected)
+                    {
+                        connection.Disconnect();
+                    }
+                }
+                catch (NullReferenceException)
+                {
+                    // Novell's Disconnect now and then throws this, racing its own reader thread,
+                    // after the search is done: the results stand.
                 }
             }
         }
