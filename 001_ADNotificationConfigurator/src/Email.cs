@@ -55,7 +55,6 @@ namespace ADNotificationConfigurator
                     if (!string.IsNullOrEmpty(Username) && !string.IsNullOrEmpty(Password))
                     {
                         smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
-                        smtp.UseDefaultCredentials = true;
                         smtp.Credentials = new NetworkCredential(Username, Password);
                     }
                     smtp.Send(mail);
@@ -93,7 +92,6 @@ namespace ADNotificationConfigurator
 
                     SmtpClient smtp = new SmtpClient("smtp.bizmail.yahoo.com");
                     smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
-                    smtp.UseDefaultCredentials = true;
                     smtp.Credentials = new NetworkCredential("notifier@mailhost.example", "SMTP_PASSWORD_PLACEHOLDER");
 
                     smtp.Send(mail);

@@ -91,6 +91,10 @@ namespace ADNotifierTests
             Assert.Equal("", result);
             Assert.Contains("Content-Type: text/html", Assert.Single(mails));
             Assert.EndsWith("\n\n<b>changed</b>", mails[0]);
+            Email.Username = "mailer";
+            Email.Password = "pw";
+            Assert.Single(Hosts.MailsDuring(() => result = Email.SendMail("<b>changed</b>")));
+            Assert.Equal("", result);
             Email.PortNumber = "1";
             Assert.NotEqual("", Email.SendMail("<b>changed</b>"));
         }
