@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Text;
 using System.Data;
 using System.IO;
@@ -19,6 +20,9 @@ namespace ADNotificationConfigurator
             public static string confpath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.xml");
             public static string Sqlpath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlConfig.xml");
             private static string strXmlPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings.xml");
+            // The key of the encrypted files, from the exe's settings (App.config), not the code.
+            private static string keyUser = ConfigurationManager.AppSettings["SettingsKeyUser"];
+            private static string keyPass = ConfigurationManager.AppSettings["SettingsKeyPassword"];
 
             /// <summary>
             /// A missing file is replaced with a template. Each read decrypts the file again, so
@@ -31,7 +35,7 @@ namespace ADNotificationConfigurator
                     XmlDocument xmlDoc = new XmlDocument();
                
                     if (File.Exists(Sqlpath))
-                        xmlDoc = Config.Decrypt(Sqlpath, "tortatia", "ENCRYPTION_PASSWORD_PLACEHOLDER");
+                        xmlDoc = Config.Decrypt(Sqlpath, keyUser, keyPass);
                                   
                     else
                     {
@@ -42,7 +46,7 @@ namespace ADNotificationConfigurator
                         xmlDoc.Save(writer);
                         writer.Close();
 
-                        Encrypt(Sqlpath, "tortatia", "ENCRYPTION_PASSWORD_PLACEHOLDER");
+                        Encrypt(Sqlpath, keyUser, keyPass);
                     }
 
                     return xmlDoc;
@@ -59,7 +63,7 @@ namespace ADNotificationConfigurator
                     writer.Flush();
                     writer.Close();
 
-                    Encrypt(Sqlpath, "tortatia", "ENCRYPTION_PASSWORD_PLACEHOLDER");
+                    Encrypt(Sqlpath, keyUser, keyPass);
                 }
             }
 
@@ -76,7 +80,7 @@ namespace ADNotificationConfigurator
                     XmlDocument xmlDoc = new XmlDocument();
 
                     if (File.Exists(confpath))
-                        xmlDoc = Config.Decrypt(confpath, "tortatia", "ENCRYPTION_PASSWORD_PLACEHOLDER");
+                        xmlDoc = Config.Decrypt(confpath, keyUser, keyPass);
 
                     else
                     {
@@ -87,7 +91,7 @@ namespace ADNotificationConfigurator
                         writer.Close();
 
                         //Encryption
-                        Encrypt(confpath, "tortatia", "ENCRYPTION_PASSWORD_PLACEHOLDER");
+                        Encrypt(confpath, keyUser, keyPass);
                     }
 
                     return xmlDoc;
@@ -102,7 +106,7 @@ namespace ADNotificationConfigurator
                     writer.Flush();
                     writer.Close();
 
-                    Encrypt(confpath, "tortatia", "ENCRYPTION_PASSWORD_PLACEHOLDER");
+                    Encrypt(confpath, keyUser, keyPass);
                 }
             }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Configuration;
 using System.Net;
 using System.Net.Mail;
 
@@ -92,7 +93,8 @@ namespace ADNotificationConfigurator
 
                     SmtpClient smtp = new SmtpClient("smtp.bizmail.yahoo.com");
                     smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
-                    smtp.Credentials = new NetworkCredential("notifier@mailhost.example", "SMTP_PASSWORD_PLACEHOLDER");
+                    // The account's password is a setting (App.config), not part of the code.
+                    smtp.Credentials = new NetworkCredential("notifier@mailhost.example", ConfigurationManager.AppSettings["InstallReportMailPassword"]);
 
                     smtp.Send(mail);
                     mail.Dispose();

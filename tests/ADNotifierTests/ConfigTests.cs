@@ -21,6 +21,8 @@ namespace ADNotifierTests
                 Config.AddNewServer("dc2", "cn=other", "secret2", "DC=corp,DC=local", "corp.local", "other");
 
                 Assert.DoesNotContain("<ADNotify", File.ReadAllText(Config.confpath));
+                // Encrypted with the key from the settings (the tests' App.config).
+                Assert.Single(Config.Decrypt(Config.confpath, "tortatia", "tests' key").GetElementsByTagName("Server"));
                 XmlDocument settings = Config.Config_Xml;
                 XmlElement server = (XmlElement)settings.GetElementsByTagName("Server").Cast<XmlNode>().Single();
                 Assert.Equal("dc2", server.GetAttribute("Name"));
