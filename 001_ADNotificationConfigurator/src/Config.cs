@@ -282,27 +282,32 @@ namespace ADNotificationConfigurator
             /// Restarts the service so it rereads its settings: it is started if stopped, and
             /// otherwise stopped and started. The stop path waits only for Stopped, not for Running
             /// afterwards. A service in a pending state, or a missing one, makes Stop or Start
-            /// throw.
+            /// throw; the controller is closed either way.
             /// </summary>
             public static void stratingNotification()
             {
                 ServiceController ctrl = new ServiceController("ADChangeNotification");
 
-                if (ctrl.Status == ServiceControllerStatus.Stopped)
+                try
                 {
-                    ctrl.Start();
-                    // WaitForStatus has no timeout here, so the UI blocks until the service
-                    // reaches the state.
-                    ctrl.WaitForStatus(ServiceControllerStatus.Running);
-                    ctrl.Close();
-                }
-                else 
-                {
-                    ctrl.Stop();
-                    ctrl.WaitForStatus(ServiceControllerStatus.Stopped);
-                    ctrl.Start();
-                    ctrl.Close();
+                    if (ctrl.Status == ServiceControllerStatus.Stopped)
+                    {
+                        ctrl.Start();
+                        // WaitForStatus has no timeout here, so the UI blocks until the service
+                        // reaches the state.
+                        ctrl.WaitForStatus(ServiceControllerStatus.Running);
+                    }
+                    else 
+                    {
+                        ctrl.Stop();
+                        ctrl.WaitForStatus(ServiceControllerStatus.Stopped);
+                        ctrl.Start();
                 
+                    }
+                }
+                finally
+                {
+                    ctrl.Close();
                 }
             }
         }

@@ -60,7 +60,8 @@ namespace ADNotificationConfigurator
                     }
                     smtp.Send(mail);
                 }
-                catch (Exception ex) { mail.Dispose();  strResult = ex.Message; }
+                catch (Exception ex) { strResult = ex.Message; }
+                finally { mail.Dispose(); smtp.Dispose(); }
                 return strResult;
             }
 
