@@ -460,11 +460,11 @@ namespace ADChangeNotifierService
                             #region
                             // Both 0 and long.MaxValue mean no recorded time and are shown as
                             // Never; the comparison is done on the string form of the value.
-                            if (dentry.Properties["lastlogon"].Value.ToString() != "0")
+                            if (entry.Attributes["lastlogon"][0].ToString() != "0")
                             {
-                                if (dentry.Properties["lastlogon"].Value.ToString() != long.MaxValue.ToString())
+                                if (entry.Attributes["lastlogon"][0].ToString() != long.MaxValue.ToString())
                                 {
-                                    DateTime lastLogon = DateTime.FromFileTime((long)dentry.Properties["lastlogon"].Value);
+                                    DateTime lastLogon = DateTime.FromFileTime(Convert.ToInt64(entry.Attributes["lastlogon"][0]));
                                     value = lastLogon.ToString();
                                 }
                                 else
@@ -476,11 +476,11 @@ namespace ADChangeNotifierService
                             break;
                         case "lastlogoff":
                             #region
-                            if (dentry.Properties["lastlogoff"].Value.ToString() != "0")
+                            if (entry.Attributes["lastlogoff"][0].ToString() != "0")
                             {
-                                if (dentry.Properties["lastlogoff"].Value.ToString() != long.MaxValue.ToString())
+                                if (entry.Attributes["lastlogoff"][0].ToString() != long.MaxValue.ToString())
                                 {
-                                    DateTime logOff = DateTime.FromFileTime((long)dentry.Properties["lastlogoff"].Value);
+                                    DateTime logOff = DateTime.FromFileTime(Convert.ToInt64(entry.Attributes["lastlogoff"][0]));
                                     value = logOff.ToString();
                                 }
                                 else
@@ -520,11 +520,11 @@ namespace ADChangeNotifierService
                             #region
                             // Same sentinel values as lastlogon, but shown as "0" instead of
                             // Never.
-                            if (dentry.Properties["badpasswordtime"].Value.ToString() != "0")
+                            if (entry.Attributes["badpasswordtime"][0].ToString() != "0")
                             {
-                                if (dentry.Properties["badpasswordtime"].Value.ToString() != long.MaxValue.ToString())
+                                if (entry.Attributes["badpasswordtime"][0].ToString() != long.MaxValue.ToString())
                                 {
-                                    DateTime badpwd = DateTime.FromFileTime((long)dentry.Properties["badpasswordtime"].Value);
+                                    DateTime badpwd = DateTime.FromFileTime(Convert.ToInt64(entry.Attributes["badpasswordtime"][0]));
                                     value = badpwd.ToString();
                                 }
                                 else

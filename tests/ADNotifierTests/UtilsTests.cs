@@ -53,7 +53,12 @@ namespace ADNotifierTests
             Assert.Contains("<b>Group Type</b> : < Value Changed >", group);
             Assert.Contains("<b>Logon Name</b> : SalesTeam", group);
 
-            Assert.Contains("<b>Account Status</b> : Enabled", Report("CN=Bob Smith,OU=Sales,DC=corp,DC=local"));
+            string bob = Report("CN=Bob Smith,OU=Sales,DC=corp,DC=local");
+            Assert.Contains("<b>Account Status</b> : Enabled", bob);
+            // Logon times are file times, read as numbers; 0 means none.
+            Assert.Contains("<b>lastLogon</b> : " + DateTime.FromFileTime(134090496000000000), bob);
+            Assert.Contains("<b>badPasswordTime</b> : " + DateTime.FromFileTime(134090496000000000), bob);
+            Assert.Contains("<b>lastLogoff</b> : Never", bob);
             Assert.Contains("<b>Account Status</b> : Disabled", Report("CN=Alice Jones,OU=Sales,DC=corp,DC=local"));
         }
     }
