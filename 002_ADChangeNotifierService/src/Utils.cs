@@ -73,19 +73,23 @@ namespace ADChangeNotifierService
         {
             #region
             ArrayList groupMembers = new ArrayList();
-            DirectorySearcher srch = new DirectorySearcher(entry);
-
-            // The name is escaped so characters such as * or ( in it match literally instead of
-            // changing the filter.
-            srch.Filter = "(&(objectClass=group)(SAMACCOUNTNAME=" + EscapeLdapFilterValue(groupname) + "))";
-
-            // Every matching group under entry adds its members, so the list holds raw DNs and can
-            // repeat if more than one group matches.
-            foreach (SearchResult res in srch.FindAll())
+            using (DirectorySearcher srch = new DirectorySearcher(entry))
             {
-                for (int i = 0; i < res.Properties["member"].Count; i++)
+                // The name is escaped so characters such as * or ( in it match literally instead
+                // of changing the filter.
+                srch.Filter = "(&(objectClass=group)(SAMACCOUNTNAME=" + EscapeLdapFilterValue(groupname) + "))";
+
+                // Every matching group under entry adds its members, so the list holds raw DNs and
+                // can repeat if more than one group matches.
+                using (SearchResultCollection results = srch.FindAll())
                 {
-                    groupMembers.Add(res.Properties["member"][i].ToString());
+                    foreach (SearchResult res in results)
+                    {
+                        for (int i = 0; i < res.Properties["member"].Count; i++)
+                        {
+                            groupMembers.Add(res.Properties["member"][i].ToString());
+                        }
+                    }
                 }
             }
             #endregion
@@ -154,7 +158,8 @@ namespace ADChangeNotifierService
         public string DomainController(string entryPath)
         {
             string strDC = string.Empty;
-            if (!string.IsNullOrEmpty(entryPath) && entryPath.Contains("LDAP://"))
+            // A serverless path (no "/" after the prefix) names no controller: empty.
+            if (!string.IsNullOrEmpty(entryPath) && entryPath.Contains("LDAP://") && entryPath.Replace("LDAP://", "").Contains("/"))
             {
                 strDC = entryPath.Replace("LDAP://", "");                
                 strDC = strDC.Substring(0, strDC.IndexOf("/"));
@@ -592,7 +597,7 @@ namespace ADChangeNotifierService
                             break;                            
                         case "garbagecollperiod":
                             #region
-                            int samPeriod = (int)entry.Attributes["garbagecollperiod"][0];
+                            int samPeriod = Convert.ToInt32(entry.Attributes["garbagecollperiod"][0]);
                             // The value is taken as seconds and only whole days are shown,
                             // truncated: 90000 seconds gives "1".
                             TimeSpan ts = TimeSpan.FromSeconds(samPeriod);
@@ -844,15 +849,19 @@ namespace ADChangeNotifierService
         private string GetMembers(string groupname, DirectoryEntry entry)
         {
             ArrayList groupMembers = new ArrayList();
-            DirectorySearcher srch = new DirectorySearcher(entry);
-
-            srch.Filter = "(&(objectClass=group)(SAMACCOUNTNAME=" + EscapeLdapFilterValue(groupname) + "))";
-
-            foreach (SearchResult res in srch.FindAll())
+            using (DirectorySearcher srch = new DirectorySearcher(entry))
             {
-                for (int i = 0; i < res.Properties["member"].Count; i++)
+                srch.Filter = "(&(objectClass=group)(SAMACCOUNTNAME=" + EscapeLdapFilterValue(groupname) + "))";
+
+                using (SearchResultCollection results = srch.FindAll())
                 {
-                    groupMembers.Add(res.Properties["member"][i].ToString());
+                    foreach (SearchResult res in results)
+                    {
+                        for (int i = 0; i < res.Properties["member"].Count; i++)
+                        {
+                            groupMembers.Add(res.Properties["member"][i].ToString());
+                        }
+                    }
                 }
             }
 
@@ -906,9 +915,10 @@ namespace ADChangeNotifierService
                 string user = string.Empty;
                 user = userNames[j].ToString();
                 // Each entry must be a DN with a three-character prefix such as "CN=" and a comma
-                // after the name; the text between is kept, and an entry without a comma throws.
+                // after the name; the text between is kept (an escaped "\," is part of it), and an
+                // entry without a comma throws.
                 user = user.Substring(3, user.Length - 3);
-                user = user.Substring(0, user.IndexOf(","));
+                user = user.Substring(0, System.Text.RegularExpressions.Regex.Match(user, @"^(?:\\.|[^\\,])*,").Length - 1);
                 users = users + user + ",";
             }
             if (userNames.Count > 0)
