@@ -819,14 +819,12 @@ namespace ADChangeNotifierService
         {
             #region
             string groupScope = string.Empty;
-            // iGlobalGroup holds the local flag (4) and iLocalGroup the global flag (2); the res*
-            // results follow the flags, so resLocalGroup tests 4 and resGlobalGroup tests 2.
-            int iGlobalGroup = System.Convert.ToInt32(ADGroupScopeOptions.ConstADS_GROUP_TYPE_LOCAL_GROUP);
-            int iLocalGroup = System.Convert.ToInt32(ADGroupScopeOptions.ConstADS_GROUP_TYPE_GLOBAL_GROUP);
+            int iLocalGroup = System.Convert.ToInt32(ADGroupScopeOptions.ConstADS_GROUP_TYPE_LOCAL_GROUP);
+            int iGlobalGroup = System.Convert.ToInt32(ADGroupScopeOptions.ConstADS_GROUP_TYPE_GLOBAL_GROUP);
             int iUniversalGroup = System.Convert.ToInt32(ADGroupScopeOptions.ConstADS_GROUP_TYPE_UNIVERSAL_GROUP);
             
-            int resLocalGroup = groupType & iGlobalGroup;
-            int resGlobalGroup = groupType & iLocalGroup;
+            int resLocalGroup = groupType & iLocalGroup;
+            int resGlobalGroup = groupType & iGlobalGroup;
             int resUniversalGroup = groupType & iUniversalGroup;
 
             // The checks overwrite one another, so if several scope bits are set Universal wins
