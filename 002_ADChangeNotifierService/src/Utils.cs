@@ -360,7 +360,7 @@ namespace ADChangeNotifierService
         {
             #region
             string value = string.Empty;
-            string attibuteText = string.Empty;
+            string attributeText = string.Empty;
             StringBuilder tbl = new StringBuilder("<TABLE BORDER='0' ALIGN='CENTER' CELLSPACING='0' CELLPADDING='0' STYLE='border: 1px solid #d9e6f7;' width='100%'>");
 
             // Loaded from disk on every call and outside the try block, so a missing or unreadable
@@ -376,11 +376,11 @@ namespace ADChangeNotifierService
 
                 if (drArray.Length > 0)
                 {
-                    attibuteText = drArray[0]["ATTRIBUTE_TEXT"].ToString();
+                    attributeText = drArray[0]["ATTRIBUTE_TEXT"].ToString();
                 }
                 else
                 {
-                    attibuteText = attribNames;
+                    attributeText = attribNames;
                 }
 
                 tbl.Append("<TR>");
@@ -410,7 +410,7 @@ namespace ADChangeNotifierService
                             // Convert.ToDateTime yields Kind Unspecified, which ToLocalTime treats
                             // as UTC before shifting it to the machine's local zone.
                             DateTime date = System.Convert.ToDateTime(dentry.Properties["whencreated"].Value.ToString());
-                            DateTime CreatedDate = date.ToLocalTime(); ;
+                            DateTime CreatedDate = date.ToLocalTime();
                             value = CreatedDate.ToString();
                             #endregion
                             break;
@@ -419,7 +419,7 @@ namespace ADChangeNotifierService
                             // Same conversion as whencreated: the stored text is taken as UTC and
                             // shown in local time.
                             DateTime chdate = System.Convert.ToDateTime(dentry.Properties["whenchanged"].Value.ToString());
-                            DateTime ModifiedDate = chdate.ToLocalTime(); ;
+                            DateTime ModifiedDate = chdate.ToLocalTime();
                             value = ModifiedDate.ToString();
                             #endregion
                             break;
@@ -449,8 +449,8 @@ namespace ADChangeNotifierService
                             break;
                         case "parentguid":
                             #region
-                            System.Guid parnetGuid = new System.Guid((byte[])entry.Attributes["parentguid"][0]);
-                            value = parnetGuid.ToString();
+                            System.Guid parentGuid = new System.Guid((byte[])entry.Attributes["parentguid"][0]);
+                            value = parentGuid.ToString();
                             #endregion
                             break;
                         // Only the disabled bit (0x0002) of userAccountControl is reported, as
@@ -770,7 +770,7 @@ namespace ADChangeNotifierService
                     // says nothing, so it is replaced.
                     if (value.ToLower() == "system.byte[]")
                         value = "< Value Changed >";
-                    tbl.Append("<TD  ALIGN='LEFT' VALIGN='TOP' BGCOLOR='#F4FAFF' STYLE='font-family:Verdana, Arial, Helvetica, sans-serif;font-size: 11px;font-weight: normal;color: #314973;'><b>" + attibuteText + "</b> : " + value);
+                    tbl.Append("<TD  ALIGN='LEFT' VALIGN='TOP' BGCOLOR='#F4FAFF' STYLE='font-family:Verdana, Arial, Helvetica, sans-serif;font-size: 11px;font-weight: normal;color: #314973;'><b>" + attributeText + "</b> : " + value);
                     tbl.Append("</TD>");
                 }
                 catch (Exception)
@@ -778,7 +778,7 @@ namespace ADChangeNotifierService
                     // Any failure while converting one attribute, such as a missing value or a
                     // cast that does not fit, shows "< Value Changed >" for that row only, so the
                     // remaining attributes are still listed.
-                    tbl.Append("<TD  ALIGN='LEFT' VALIGN='TOP' BGCOLOR='#F4FAFF' STYLE='font-family:Verdana, Arial, Helvetica, sans-serif;font-size: 11px;font-weight: normal;color: #314973;'><b>" + attibuteText + "</b> : < Value Changed >");
+                    tbl.Append("<TD  ALIGN='LEFT' VALIGN='TOP' BGCOLOR='#F4FAFF' STYLE='font-family:Verdana, Arial, Helvetica, sans-serif;font-size: 11px;font-weight: normal;color: #314973;'><b>" + attributeText + "</b> : < Value Changed >");
                     tbl.Append("</TD>");
                 }
                 tbl.Append("</TR>");
@@ -786,7 +786,7 @@ namespace ADChangeNotifierService
                 // member branches append to value with +=; without the reset one attribute's text
                 // would carry into the next row.
                 value = string.Empty;
-                attibuteText = string.Empty;
+                attributeText = string.Empty;
             }
             tbl.Append("</TABLE>");
             #endregion
