@@ -132,12 +132,10 @@ namespace ADNotificationConfigurator
                     }
                     else
                     {                        
-                        DataTable table = null;
-                        table = new DataTable("AUDIT_SETTINGS");
+                        DataTable table = new DataTable("AUDIT_SETTINGS");
                         table.Columns.Add("TYPE", typeof(string));
                         table.Columns.Add("IS_ENABLED", typeof(string));
                         ds.Tables.Add(table);
-                        table = null;
                     }
                     return ds.Tables[0];
                 }                
@@ -233,16 +231,14 @@ namespace ADNotificationConfigurator
                     }
                     else
                     {
-                        XmlNodeList node = xmlDoc.GetElementsByTagName("Server");
-                       
                         // The update path assumes the existing element carries all six attributes;
                         // one written any other way throws here.
-                        node[0].Attributes["Name"].Value = name;
-                        node[0].Attributes["User"].Value = user;
-                        node[0].Attributes["Pass"].Value = pass;
-                        node[0].Attributes["DefContext"].Value = defaultnamingcontext;
-                        node[0].Attributes["Domain"].Value = domain;
-                        node[0].Attributes["LogonUser"].Value = logUser;
+                        serverNodeList[0].Attributes["Name"].Value = name;
+                        serverNodeList[0].Attributes["User"].Value = user;
+                        serverNodeList[0].Attributes["Pass"].Value = pass;
+                        serverNodeList[0].Attributes["DefContext"].Value = defaultnamingcontext;
+                        serverNodeList[0].Attributes["Domain"].Value = domain;
+                        serverNodeList[0].Attributes["LogonUser"].Value = logUser;
                     }
 
                     Config.Config_Xml = xmlDoc;

@@ -910,8 +910,7 @@ namespace ADChangeNotifierService
 
             for (int j = 0; j < userNames.Count; j++)
             {
-                string user = string.Empty;
-                user = userNames[j].ToString();
+                string user = userNames[j].ToString();
                 // Each entry must be a DN with a three-character prefix such as "CN=" and a comma
                 // after the name; the text between is kept (an escaped "\," is part of it), and an
                 // entry without a comma throws.
@@ -1049,7 +1048,7 @@ namespace ADChangeNotifierService
             string strFQDN = string.Empty;
             string domain = string.Empty;
             string ou = string.Empty;
-            string[] dcArray = new string[2];
+            string[] dcArray;
             strPath.Replace("LDAP://", "");
 
             try
