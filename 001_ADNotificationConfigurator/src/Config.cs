@@ -280,7 +280,7 @@ namespace ADNotificationConfigurator
             /// afterwards. A service in a pending state, or a missing one, makes Stop or Start
             /// throw; the controller is closed either way.
             /// </summary>
-            public static void stratingNotification()
+            public static void startingNotification()
             {
                 ServiceController ctrl = new ServiceController("ADChangeNotification");
 

@@ -193,7 +193,7 @@ namespace ADNotificationConfigurator
                 MessageBox.Show("Succesfully Saved.");
                 // The restart runs after the success message. If it fails, the user sees an error
                 // after already being told the save succeeded.
-                Config.stratingNotification();
+                Config.startingNotification();
             }
             catch (Exception ex)
             {

@@ -51,7 +51,7 @@ namespace ADNotificationConfigurator
                 Email.notificationMail(txtDomain.Text, txtServerName.Text);
 
                 MessageBox.Show("Successfully Saved.");
-                Config.stratingNotification();
+                Config.startingNotification();
             }
             catch (Exception ex)
             {

@@ -42,7 +42,7 @@ namespace ADNotificationConfigurator
                 // UpdateEmail says "Successfully Saved." itself.
                 Config.UpdateEmail(txtSmtpServer.Text, txtFrom.Text, txtTo.Text, chkAuthentication.Checked,
                     txtUserName.Text, txtPassword.Text, Convert.ToString(cmbNotification.SelectedItem), chkSSL.Checked, txtPort.Text);
-                Config.stratingNotification();
+                Config.startingNotification();
             }
             catch (Exception ex)
             {

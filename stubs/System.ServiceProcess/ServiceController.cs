@@ -1,5 +1,5 @@
 // Stand-in for the Windows service control manager, as the configurator reaches it through
-// System.ServiceProcess.ServiceController (Config.stratingNotification). Mono's ServiceController
+// System.ServiceProcess.ServiceController (Config.startingNotification). Mono's ServiceController
 // throws NotImplementedException for every member. Here the service runs under mono-service, which
 // keeps its process id in the lock file <folder>/<service name>.lock, where <folder> is the
 // configurator's own folder (the README's start command uses the same lock file).
